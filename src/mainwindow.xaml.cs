@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
@@ -127,12 +128,9 @@ namespace VS2017_Matrice3x3_Rotation
                 for (int i = 0; i < tx.Length; i += 2)
                 {
                     message += "(";
-                    // The point text is converted to a comma decimal separator before parsing, so
-                    // double.Parse only reads it correctly under a culture that uses a comma;
-                    // under a dot-decimal culture the value is misread or throws FormatException.
-                    double x = double.Parse(tx[i].Replace('.', ','));
+                    double x = double.Parse(tx[i], CultureInfo.InvariantCulture);
                     message += x.ToString() + ",";
-                    double y = double.Parse(tx[i + 1].Replace('.', ','));
+                    double y = double.Parse(tx[i + 1], CultureInfo.InvariantCulture);
                     message += y.ToString() + ")" + RC;
 
                     Point pt = new Point(x, y);
